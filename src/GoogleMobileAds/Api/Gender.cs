@@ -1,0 +1,8 @@
+namespace GoogleMobileAds.Api {
+  /// <summary>
+  /// Gender values an ad request can carry, with Unknown first.
+  /// </summary>
+  public enum Gender {
+    Unknown, Male, Female
+  }
+}
