@@ -6,7 +6,7 @@ public class Fuel : MonoBehaviour {
 	public Image fuelbar;
 	public GameObject textsoundwarning;
 	public GameObject crash;
-	void start(){
+	void Start(){
 		textsoundwarning.SetActive (false);
 	}
 

@@ -11,8 +11,6 @@ public class arrow : MonoBehaviour {
 	void Update () {
 
 
-        ParkingTransform = GameObject.FindWithTag("checkpoint").transform;
-
         // The "Comp"-tagged object is looked up every frame, so the arrow follows whichever one
         // currently exists.
         ParkingTransform = GameObject.FindWithTag("Comp").transform;
