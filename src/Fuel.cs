@@ -33,6 +33,7 @@ public class Fuel : MonoBehaviour {
 		// fires once empty.
 		if (fuelbar.fillAmount == 0f) {
 			Destroy (textsoundwarning);
+			enabled = false;
 			crash.SetActive (true);
 			Time.timeScale = 1f;
 			AdsManager.Instance.DestroyAllAds();

@@ -19,7 +19,7 @@ public class LevelUnoclImages : MonoBehaviour {
 	/// </summary>
 	void levelUnlock(){
 		
-			for (int b = 2; b <= a; b++) {
+			for (int b = 2; b <= a && b - 2 < lockimages.Length; b++) {
 				lockimages [b - 2].SetActive (false);
 		}
 	}

@@ -25,7 +25,7 @@ public class Timer : MonoBehaviour {
 			string minutes = ((int)startTime / 60).ToString();
 			string seconds = (startTime % 60).ToString("f0");
 			timeText.text = minutes + ":" + seconds;
-			// The loop keeps running after zero, so this fail branch repeats every further tick.
+			// At zero the fail branch runs once and the countdown ends.
 			if (startTime <= 0)
 			{
                 Time.timeScale = 0.001f;
@@ -33,6 +33,7 @@ public class Timer : MonoBehaviour {
 				AdsManager.Instance.DestroyAllAds();
 				AdsManager.Instance.FailAd_Heyzapp_Unity_Admob();
 				AdsManager.Instance.SettingsPanelAd();
+				yield break;
 
 
             }

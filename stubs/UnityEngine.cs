@@ -21,6 +21,11 @@ namespace UnityEngine {
 		}
 	}
 
+	/// <summary>Thrown on use of an object after its Destroy took effect.</summary>
+	public class MissingReferenceException : Exception {
+		public MissingReferenceException (string message) : base (message) { }
+	}
+
 	public class Component : Object {
 		public GameObject gameObject { get; internal set; }
 		public Transform transform => gameObject.transform;
@@ -105,6 +110,7 @@ namespace UnityEngine {
 
 		/// <summary>Activation passes to the children: Awake and OnEnable on the way in, OnDisable on the way out.</summary>
 		public void SetActive (bool value) {
+			if (destroyed) throw new MissingReferenceException (name + " has been destroyed");
 			if (self == value) return;
 			if (!value && Engine.Live (this)) Engine.Deactivate (this);
 			self = value;

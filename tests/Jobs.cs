@@ -176,6 +176,10 @@ public class Jobs : Play {
 		Do ("wait 100.1");
 		Assert.True (Get ("Crash").activeSelf);
 		Assert.Equal (new [] { "FailAd_Heyzapp_Unity_Admob", "FailPanelAd" }, AdsManager.Instance.Showing);
+		var errors = new StringWriter ();
+		Console.SetError (errors);
+		Do ("wait 1");
+		Assert.Equal ("", errors.ToString ());
 	}
 
 	[Fact]

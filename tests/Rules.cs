@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -38,11 +40,15 @@ public class Rules : Play {
 	[InlineData (0, 0)]
 	[InlineData (4, 3)]
 	[InlineData (10, 9)]
+	[InlineData (11, 9)]
 	public void TheMenuHidesTheLockImagesUpToTheStoredLevel (int stored, int hidden) {
+		var errors = new StringWriter ();
+		Console.SetError (errors);
 		PlayerPrefs.SetInt ("level", stored);
 		Engine.Load (1);
 		Do ("wait 0.1");
 		for (int n = 2; n <= 10; n++) Assert.Equal (n - 2 >= hidden, Get ("Lock" + n).activeSelf);
+		Assert.Equal ("", errors.ToString ());
 	}
 
 	[Theory]
