@@ -176,8 +176,6 @@ public class Jobs : Play {
 		Do ("wait 100.1");
 		Assert.True (Get ("Crash").activeSelf);
 		Assert.Equal (new [] { "FailAd_Heyzapp_Unity_Admob", "FailPanelAd" }, AdsManager.Instance.Showing);
-		var errors = new StringWriter ();
-		Console.SetError (errors);
 		Do ("wait 1");
 		Assert.Equal ("", errors.ToString ());
 	}
@@ -219,8 +217,6 @@ public class Jobs : Play {
 		Do ("drive Checkpoint2");
 		Assert.Null (GameObject.FindWithTag ("checkpoint"));
 		Assert.True (Get ("Glow3").activeSelf);
-		var errors = new StringWriter ();
-		Console.SetError (errors);
 		var pointer = Get ("Arrow").transform;
 		pointer.rotation = default;
 		Do ("wait 0.1");

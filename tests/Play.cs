@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -9,9 +11,13 @@ using Xunit;
 /// the player's commands.
 /// </summary>
 public abstract class Play {
+	/// <summary>What the engine logged as errors during this test.</summary>
+	protected readonly StringWriter errors = new StringWriter ();
+
 	static Play () => Scenes.Register ();
 
 	protected Play () {
+		Console.SetError (errors);
 		Time.timeScale = 1;
 		AudioListener.pause = false;
 		PlayerPrefs.DeleteAll ();

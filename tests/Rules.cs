@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -42,8 +40,6 @@ public class Rules : Play {
 	[InlineData (10, 9)]
 	[InlineData (11, 9)]
 	public void TheMenuHidesTheLockImagesUpToTheStoredLevel (int stored, int hidden) {
-		var errors = new StringWriter ();
-		Console.SetError (errors);
 		PlayerPrefs.SetInt ("level", stored);
 		Engine.Load (1);
 		Do ("wait 0.1");
