@@ -9,9 +9,9 @@ public class LevelFail : MonoBehaviour {
 	/// <summary>
 	/// Handles both failing on a "Finish"-tagged trigger and refuelling on a "refill" trigger.
 	/// </summary>
-	public void OnTriggerEnter(Collider colllll)
+	public void OnTriggerEnter(Collider other)
 	{
-		if (colllll.gameObject.tag == "Finish")
+		if (other.gameObject.tag == "Finish")
 		{
 			Time.timeScale = 1f;
 			fail.SetActive(true);
@@ -26,7 +26,7 @@ public class LevelFail : MonoBehaviour {
 
 
 		
-		if (colllll.gameObject.tag == "refill")
+		if (other.gameObject.tag == "refill")
 		{
 			// A refill tops the bar back to full and clears the low-fuel warning.
 			obj.fuelbar.fillAmount = 1f;
