@@ -18,7 +18,7 @@ public class passengerDrop : MonoBehaviour {
     void OnEnable()
     {
         // Sit destroyed the boarding Rigidbody, so movement needs a new one.
-        Rigidbody ddsa =gameObject.AddComponent<Rigidbody>();
+        gameObject.AddComponent<Rigidbody>();
         
 
 
